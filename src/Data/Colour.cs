@@ -73,7 +73,7 @@ namespace Dorvaren.HexMandala.Data
             return best;
         }
 
-        public static void ConfigSetSectionDefault(Forms.Config conf, string name)
+        public static void ConfigSetSectionDefault(Config conf, string name)
         {
             for (var known = KnownColor.AliceBlue; known <= KnownColor.YellowGreen; ++known)
             {
