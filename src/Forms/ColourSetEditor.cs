@@ -964,7 +964,6 @@ namespace Dorvaren.HexMandala.Forms
             // 
             this.numericUpDownHeight.AccessibleName = "Blue";
             this.numericUpDownHeight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.numericUpDownHeight.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.colourListBindingSource, "Blue", true));
             this.numericUpDownHeight.Location = new System.Drawing.Point(686, 13);
             this.numericUpDownHeight.Minimum = new decimal(new int[] {
             2,
