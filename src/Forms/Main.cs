@@ -32,6 +32,10 @@ namespace Dorvaren.HexMandala.Forms
 			InitializeComponent();
 
 			this.MouseWheel += new MouseEventHandler(MouseWheelHandler);
+			// The wheel handler reads the name from the focused hosted TextBox, which Mono does
+			// not give the item's AccessibleName.
+			foreach (ToolStripTextBox box in new[] { this.toolStripTextBoxHeight, this.toolStripTextBoxColours, this.toolStripTextBoxOffset })
+				box.TextBox.AccessibleName = box.AccessibleName;
 
 			// App info
 
