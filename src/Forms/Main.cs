@@ -309,8 +309,12 @@ namespace Dorvaren.HexMandala.Forms
 							this.filename = Path.Combine(Path.GetDirectoryName(this.filename), this.name + ".bmp");
 						}
 					}
-					this.width = hexMandala.Mandala.Width;
-					this.height = hexMandala.Mandala.Height;
+					// A fixed size is kept for the saved image; only a free size follows the picture.
+					if (!this.fixedImage)
+					{
+						this.width = hexMandala.Mandala.Width;
+						this.height = hexMandala.Mandala.Height;
+					}
 					this.UpdateSize();
 				}
 				toolStripStatusLabelError.Text = hexMandala.Error;
