@@ -152,7 +152,7 @@ namespace Dorvaren.HexMandala.Data
                 f = (x, y) => Value((int) Math.Pow(a*x + b*y, n));
                 break;
             }
-            Error = $"OK, ({a}x + {b}y)^{n}";
+            if (isValid) Error = $"OK, ({a}x + {b}y)^{n}";
             function = n == 1 ? "" : "(";
             function += a == 1 ? "x + " : $"{a}*x + ";
             function += b == 1 ? "y" : $"{b}*y";
