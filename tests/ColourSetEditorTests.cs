@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Dorvaren.HexMandala.Data;
 using Dorvaren.HexMandala.Forms;
@@ -46,13 +47,17 @@ namespace Dorvaren.HexMandala.Tests
             {
                 using (var editor = Reach.Shown(new ColourSetEditor("HexMandala", list)))
                 {
+                    var source = Reach.Get<BindingSource>(editor, "colourListBindingSource");
+                    source.Position = 2;
+                    Assert.Equal("0 0 255", string.Join(" ", new[] { "Red", "Green", "Blue" }.Select(c => Reach.Get<NumericUpDown>(editor, "numericUpDown" + c).Text)));
+                    Assert.Equal(Color.Blue, ((Colour)source.Current).Clr);
+                    source.Position = 0;
+
                     Reach.Get<NumericUpDown>(editor, "numericUpDownRed").Value = 10;
                     Reach.Get<NumericUpDown>(editor, "numericUpDownGreen").Value = 20;
                     Reach.Get<NumericUpDown>(editor, "numericUpDownBlue").Value = 30;
-                    // Leaving the boxes, as a click on Save does, hands their values to the entry.
-                    editor.ValidateChildren();
                     Reach.Get<NumericUpDown>(editor, "numericUpDownHeight").Value = 12;
-                    Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), ((Colour)Reach.Get<BindingSource>(editor, "colourListBindingSource").Current).Clr.ToArgb());
+                    Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), ((Colour)source.Current).Clr.ToArgb());
                     Reach.Get<Button>(editor, "buttonSave").PerformClick();
                     Assert.True(editor.Altered);
                 }

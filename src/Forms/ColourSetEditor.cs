@@ -279,9 +279,9 @@ namespace Dorvaren.HexMandala.Forms
             if(ndupd == null)
                 return;
 
-            // Throws if the box text is not an integer. The spin boxes allow 0 to 255, which is
-            // the range Color.FromArgb accepts.
-            var value = int.Parse(ndupd.Text);
+            // Value, not the box text, which still shows the old number while ValueChanged runs.
+            // The spin boxes allow 0 to 255, which is the range Color.FromArgb accepts.
+            var value = (int)ndupd.Value;
 
             switch (ndupd.AccessibleName)
             {
