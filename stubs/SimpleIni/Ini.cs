@@ -96,11 +96,13 @@ namespace SimpleIni
 
         private string Lookup(string section, string key)
         {
-            var keys = data.Sections[section];
-            var value = keys == null ? null : keys[key];
-            if (value == null && (keys = defaults.Sections[section]) != null)
-                value = keys[key];
-            return value;
+            return Find(data, section, key) ?? Find(defaults, section, key);
+        }
+
+        private static string Find(IniData ini, string section, string key)
+        {
+            var keys = ini.Sections[section];
+            return keys == null ? null : keys[key];
         }
 
         private void Save()
