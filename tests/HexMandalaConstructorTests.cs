@@ -16,6 +16,14 @@ namespace Dorvaren.HexMandala.Tests
             var numbers = new HexMandalaConstructor("3,7,12", "Primary", 9);
             Assert.True(numbers.MakePicture(10, 400, 300), numbers.Error);
             Assert.Equal(new[] { 3, 7, 3 }, new[] { numbers.c1, numbers.c2, numbers.c3 });
+
+            // A padded name is drawn trimmed, and no name at all as the default "HexMandala".
+            foreach (var seed in new[] { "  HexMandala ", null })
+            {
+                var other = new HexMandalaConstructor(seed, "Primary", 9);
+                Assert.True(other.MakePicture(10, 400, 300), other.Error);
+                Assert.Equal(new[] { letters.c1, letters.c2, letters.c3, letters.c0 }, new[] { other.c1, other.c2, other.c3, other.c0 });
+            }
         }
 
         [Theory]
@@ -36,9 +44,11 @@ namespace Dorvaren.HexMandala.Tests
             Assert.False(constructor.MakePicture(1, 400, 300));
             Assert.StartsWith("Number of triangles h=1 too small", constructor.Error);
 
-            constructor = new HexMandalaConstructor("HexMandala", "Primary", 9);
             Assert.False(constructor.MakePicture(100, 400, 300));
             Assert.StartsWith("Number of triangles h=100 too large", constructor.Error);
+
+            // A refused size leaves the constructor able to draw at a good one.
+            Assert.True(constructor.MakePicture(10, 400, 300), constructor.Error);
         }
 
         [Fact]

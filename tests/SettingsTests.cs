@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,6 +31,18 @@ namespace Dorvaren.HexMandala.Tests
             Assert.Equal(new[] { Color.Yellow.ToArgb(), Color.FromArgb(16, 32, 48).ToArgb() }, again.Select(c => c.Clr.ToArgb()));
             Assert.Contains("Stored", restarted.ColoursetAvailable);
             Assert.Equal("Primary", restarted.ColoursetAvailable[0]);
+        }
+
+        [Fact]
+        public void ColourSet_GivenOrCopied_KeepsItsOwnEntries()
+        {
+            var given = new List<Colour> { new Colour(Color.Red), new Colour(Color.Blue) };
+            var list = new ColourList(Program.Conf, "Primary", given);
+            Assert.Equal(new[] { Color.Red, Color.Blue }, list.Select(c => c.Clr));
+
+            var copy = new ColourList(list);
+            copy.Add(new Colour(Color.Gold));
+            Assert.Equal(2, list.Count);
         }
 
         [Fact]

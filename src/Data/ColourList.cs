@@ -17,11 +17,11 @@ namespace Dorvaren.HexMandala.Data
 
         /// <summary>
         /// Load runs from the constructor, so the list is filled from the configuration as soon as
-        /// it exists.
+        /// it exists. A list of colours handed in is kept instead of loaded.
         /// </summary>
         public ColourList(Config conf, string name = null) { Initialize(conf, name); }
-        public ColourList(Config conf, string name, IList<Colour> list) : base(list) { Initialize(conf, name); }
-        public ColourList(ColourList other) : base(other)
+        public ColourList(Config conf, string name, IList<Colour> list) : base(list) { Initialize(conf, name, false); }
+        public ColourList(ColourList other) : base(new List<Colour>(other))
         {
             this.conf = other.conf;
             this.Name = other.Name;
@@ -33,7 +33,7 @@ namespace Dorvaren.HexMandala.Data
             this.RaiseListChangedEvents = other.RaiseListChangedEvents;
         }
 
-        private void Initialize(Config conf = null, string name = null)
+        private void Initialize(Config conf = null, string name = null, bool load = true)
         {
             if (conf == null)
                 throw new ArgumentNullException("conf");
@@ -54,7 +54,8 @@ namespace Dorvaren.HexMandala.Data
             this.AllowRemove = true;
             // Events stay off after construction; BeginEdit/EndEdit restore this same setting.
             this.RaiseListChangedEvents = false;
-            Load();
+            if (load)
+                Load();
         }
 
         public string Name { get; set; }

@@ -34,8 +34,7 @@ namespace Dorvaren.HexMandala.Data
 
     private HexMandalaConstructor(string seed)
     {
-      // An empty or whitespace seed falls back to a default word, but Initialise validates the
-      // untrimmed seed argument, so a padded seed is rejected even though Seed holds it trimmed.
+      // An empty or whitespace seed falls back to a default word; Initialise validates Seed.
       Seed = string.IsNullOrWhiteSpace(seed) ? "HexMandala" : seed.Trim();
     }
 
@@ -48,7 +47,7 @@ namespace Dorvaren.HexMandala.Data
       // The colour count comes from the binding source, so every index produced by Value stays
       // within the brushes built from those same colours.
       colourCount = colours.Count;
-      Initialise(seed, colourList);
+      Initialise(Seed, colourList);
     }
 
     public HexMandalaConstructor(string seed, string name, int colourcount) : this(seed)
@@ -59,7 +58,7 @@ namespace Dorvaren.HexMandala.Data
       // Clamped so Value never yields an index past the loaded brushes, e.g. asking for 12 with 8
       // stored colours gives 8.
       colourCount = colourcount < colourList.Count ? colourcount : colourList.Count;
-      Initialise(seed, colourList);
+      Initialise(Seed, colourList);
     }
 
     private int Width;
@@ -128,28 +127,34 @@ namespace Dorvaren.HexMandala.Data
               case 2:
                 f = (x, y) =>
                 {
-                  int t = a*x + b*y;
+                  int t = Value(a*x + b*y);
                   return Value(t*t);
                 };
                 break;
               case 3:
                 f = (x, y) =>
                 {
-                  int t = a*x + b*y;
+                  int t = Value(a*x + b*y);
                   return Value(t*t*t);
                 };
                 break;
               case 4:
                 f = (x, y) =>
                 {
-                  int t = a*x + b*y;
+                  int t = Value(a*x + b*y);
                   return Value(t*t*t*t);
                 };
                 break;
               default:
-                // Math.Pow returns a double; the cast to int can overflow for large sums and n,
-                // and Value then works on that result.
-                f = (x, y) => Value((int) Math.Pow(a*x + b*y, n));
+                // The power is built up one factor at a time, each product brought back into
+                // 1..colourCount by Value, so it cannot overflow and gives what Value gives for
+                // the whole power; the cases above take the sum through Value for the same reason.
+                f = (x, y) =>
+                {
+                  int t = Value(a*x + b*y), p = 1;
+                  for (int i = 0; i < n; i++) p = Value(p*t);
+                  return p;
+                };
                 break;
             }
             if (isValid) Error = $"OK, ({a}x + {b}y)^{n}";
@@ -367,7 +372,6 @@ namespace Dorvaren.HexMandala.Data
     {
       PointF[] P = null;
       PointF label = new PointF(0, 0);
-      Font font = new Font("Arial", 6.0f);
 
       switch (o)
       {
@@ -409,6 +413,7 @@ namespace Dorvaren.HexMandala.Data
 
       mandalaGraphics.FillPolygon(brush[ix], P);
       if (!hexagon)
+      using (Font font = new Font("Arial", 6.0f))
       {
 
         string caption = (ix + 1).ToString();
@@ -420,8 +425,8 @@ namespace Dorvaren.HexMandala.Data
         int r = Math.Abs(128 - clr.R) < 32 ? 255 : 255 - clr.R;
         int g = Math.Abs(128 - clr.G) < 32 ? 255 : 255 - clr.G;
         int b = Math.Abs(128 - clr.B) < 32 ? 255 : 255 - clr.B;
-        SolidBrush sb = new SolidBrush(Color.FromArgb(r, g, b));
-        mandalaGraphics.DrawString(caption, font, sb, new PointF(label.X - (box.Width / 2), label.Y));
+        using (SolidBrush sb = new SolidBrush(Color.FromArgb(r, g, b)))
+          mandalaGraphics.DrawString(caption, font, sb, new PointF(label.X - (box.Width / 2), label.Y));
       }
       if (Grid)  
         mandalaGraphics.DrawPolygon(pen, P);
@@ -599,12 +604,10 @@ namespace Dorvaren.HexMandala.Data
         Calculate();
       if (state == State.Error || !IsValid) return false;
 
-      IsValid = false;
-
       if (h < 2)
       {
         Error = $"Number of triangles h={h} too small (min is 2).";
-        return IsValid;
+        return false;
       }
       Error = "Make picture...";
 
@@ -621,7 +624,7 @@ namespace Dorvaren.HexMandala.Data
       Mandala = new Bitmap(Width, Height);
 
       mandalaGraphics = Graphics.FromImage(Mandala);
-      mandalaGraphics.FillRectangle(new SolidBrush(Color.White), new Rectangle(0, 0, Width, Height));
+      mandalaGraphics.FillRectangle(Brushes.White, new Rectangle(0, 0, Width, Height));
 
       if (hexagon)
       {
@@ -652,12 +655,15 @@ namespace Dorvaren.HexMandala.Data
           return false;
         }
       }
-      // Drawing steps run only in state New; any failure inside sets Error, which the check after
-      // painting detects.
+      // A refused size above leaves the constructor valid, so it can be drawn again at another
+      // size. Drawing steps run only in state New; any failure inside sets Error, which the check
+      // after painting detects.
+      IsValid = false;
       state = State.New;
 
       DrawBorder();
       PaintPicture();
+      mandalaGraphics.Dispose();
       if (state != State.New) return false;
 
       IsValid = true;
