@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,6 +36,54 @@ namespace Dorvaren.HexMandala.Tests
                 source.RemoveAt(0);
                 Assert.Equal(9, rows.Count);
                 Assert.Equal("1", rows[0].Controls["labelIndexValue"].Text);
+            }
+        }
+
+        [Fact]
+        public void Navigate_BetweenRgbAndNamedEntries_EnablesTheirBoxes()
+        {
+            var list = new ColourList(Program.Conf, "Mixed", new List<Colour> { new Colour(10, 20, 30), new Colour(Color.Red) });
+            using (var editor = Reach.Shown(new ColourSetEditor("HexMandala", list)))
+            {
+                var source = Reach.Get<BindingSource>(editor, "colourListBindingSource");
+                var combo = Reach.Get<ComboBox>(editor, "comboBoxName");
+                var red = Reach.Get<NumericUpDown>(editor, "numericUpDownRed");
+                source.Position = 1;
+                Assert.True(Reach.Get<RadioButton>(editor, "radioButtonNamed").Checked);
+                Assert.True(combo.Enabled);
+                Assert.False(red.Enabled);
+                source.Position = 0;
+                Assert.True(Reach.Get<RadioButton>(editor, "radioButtonRGB").Checked);
+                Assert.False(combo.Enabled);
+                Assert.True(red.Enabled);
+            }
+        }
+
+        [Fact]
+        public void Edit_ByName_IsKeptWhenSwitchingToRgb()
+        {
+            var list = new ColourList(Program.Conf, "Primary");
+            using (var editor = Reach.Shown(new ColourSetEditor("HexMandala", list)))
+            {
+                var source = Reach.Get<BindingSource>(editor, "colourListBindingSource");
+                source.Position = 1;
+                Reach.Get<ComboBox>(editor, "comboBoxName").SelectedItem = "GreenYellow";
+                Reach.Get<RadioButton>(editor, "radioButtonRGB").Checked = true;
+                Assert.Equal(Color.GreenYellow.ToArgb(), ((Colour)source.Current).Clr.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void Cancel_SavingUnderABlankName_KeepsTheEditorOpen()
+        {
+            var list = new ColourList(Program.Conf, "Primary");
+            using (var editor = Reach.Shown(new ColourSetEditor("HexMandala", list)))
+            {
+                Reach.Get<NumericUpDown>(editor, "numericUpDownRed").Value = 10;
+                Reach.Get<TextBox>(editor, "textBoxName").Text = "";
+                // "Save changes?" is answered OK, then the refusal of the blank name is closed.
+                Reach.Answering(DialogResult.OK, Reach.Get<Button>(editor, "buttonCancel").PerformClick);
+                Assert.False(editor.IsDisposed);
             }
         }
 

@@ -34,5 +34,23 @@ namespace Dorvaren.HexMandala.Tests
                 Assert.Equal("OrangeRed", Reach.Get<ComboBox>(control, "comboBoxName").SelectedItem);
             }
         }
+
+        [Fact]
+        public void ColourControl_KeepsTheColourItIsBuiltWithAndStepsItByWheel()
+        {
+            using (var host = new Form())
+            {
+                var control = new ColourControl(1, Color.FromArgb(250, 70, 0));
+                // With no box focused the wheel does nothing.
+                Reach.Call(control, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                host.Controls.Add(control);
+                Reach.Shown(host);
+                Assert.Equal(Color.FromArgb(250, 70, 0).ToArgb(), control.Value.ToArgb());
+
+                control.ActiveControl = Reach.Get<TextBox>(control, "textBoxGreen");
+                Reach.Call(control, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal(Color.FromArgb(250, 71, 0).ToArgb(), control.Value.ToArgb());
+            }
+        }
     }
 }

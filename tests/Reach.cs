@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -29,6 +30,24 @@ namespace Dorvaren.HexMandala.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>
+        /// Runs the action, answering every message box it shows the way a user clicking would.
+        /// </summary>
+        public static void Answering(DialogResult answer, Action action)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    for (var n = Application.OpenForms.Count - 1; n >= 0; n--)
+                        if (Application.OpenForms[n].GetType().Name.Contains("MessageBox"))
+                            Application.OpenForms[n].DialogResult = answer;
+                };
+                timer.Start();
+                action();
+            }
         }
     }
 }

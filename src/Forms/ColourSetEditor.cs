@@ -127,8 +127,8 @@ namespace Dorvaren.HexMandala.Forms
         }
 
         /// <summary>
-        /// Answering OK runs the save path first. If the name is blank, the save shows its error
-        /// and returns, and this method still closes the form, so the edits are dropped.
+        /// Answering OK runs the save path, which closes the form, or, with a blank name, shows its
+        /// error and leaves the form open with the edits.
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
@@ -142,7 +142,10 @@ namespace Dorvaren.HexMandala.Forms
                     MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.OK)
+                {
                     this.buttonSave_Click(sender, e);
+                    return;
+                }
             }
             this.Close();
         }
@@ -211,10 +214,12 @@ namespace Dorvaren.HexMandala.Forms
         private void NameChanged()
         {
             // This runs inside a guarded handler, so the Value setter does not redraw. That is why
-            // the next call is made explicitly.
+            // the next calls are made explicitly; the R-G-B boxes must follow too, as switching to
+            // R-G-B applies them to the colour.
             Value = Color.FromName((string)comboBoxName.SelectedItem);
 
             UpdateIconAndName();
+            UpdateRGB();
         }
 
         private void radioButton_CheckedChanged(object sender, EventArgs e)
@@ -308,8 +313,10 @@ namespace Dorvaren.HexMandala.Forms
         {
             // Paints the whole icon with the current colour.
             Bitmap bmp = new Bitmap(pictureBoxIcon.Width, pictureBoxIcon.Height);
-            Graphics g = Graphics.FromImage(bmp);
-            g.FillRectangle(new SolidBrush(Value), new Rectangle(0, 0, pictureBoxIcon.Width, pictureBoxIcon.Height));
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (SolidBrush brush = new SolidBrush(Value))
+                g.FillRectangle(brush, new Rectangle(0, 0, pictureBoxIcon.Width, pictureBoxIcon.Height));
+            this.pictureBoxIcon.Image?.Dispose();
             this.pictureBoxIcon.Image = bmp;
 
             // A named colour must match a name exactly. Any other colour is matched to the nearest
@@ -336,11 +343,15 @@ namespace Dorvaren.HexMandala.Forms
 
                     this.pictureBoxNamed.Visible = true;
                     var bmpn = new Bitmap(pictureBoxNamed.Width, pictureBoxNamed.Height);
-                    var gn = Graphics.FromImage(bmpn);
                     var rn = new Rectangle(0, 0, pictureBoxNamed.Width, pictureBoxNamed.Height);
                     // Shows the colour of the suggested name next to the actual colour.
-                    gn.FillRectangle(new SolidBrush(Colour.color_list[(string)this.comboBoxName.SelectedItem]), rn);
-                    gn.DrawRectangle(new Pen(Color.DarkGray), rn);
+                    using (var gn = Graphics.FromImage(bmpn))
+                    using (var brush = new SolidBrush(Colour.color_list[(string)this.comboBoxName.SelectedItem]))
+                    {
+                        gn.FillRectangle(brush, rn);
+                        gn.DrawRectangle(Pens.DarkGray, rn);
+                    }
+                    this.pictureBoxNamed.Image?.Dispose();
                     this.pictureBoxNamed.Image = bmpn;
                 }
             }
@@ -400,9 +411,11 @@ namespace Dorvaren.HexMandala.Forms
 
         private void UpdateRGB()
         {
-            this.numericUpDownRed.Text = Value.R.ToString();
-            this.numericUpDownGreen.Text = Value.G.ToString();
-            this.numericUpDownBlue.Text = Value.B.ToString();
+            // Value, not the box text: under Mono a text written here is not always parsed back
+            // into the Value that RGB_Validated reads.
+            this.numericUpDownRed.Value = Value.R;
+            this.numericUpDownGreen.Value = Value.G;
+            this.numericUpDownBlue.Value = Value.B;
         }
 
         void Clean()
@@ -962,7 +975,7 @@ namespace Dorvaren.HexMandala.Forms
             // 
             // numericUpDownHeight
             // 
-            this.numericUpDownHeight.AccessibleName = "Blue";
+            this.numericUpDownHeight.AccessibleName = "Height";
             this.numericUpDownHeight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.numericUpDownHeight.Location = new System.Drawing.Point(686, 13);
             this.numericUpDownHeight.Minimum = new decimal(new int[] {
@@ -1045,9 +1058,11 @@ namespace Dorvaren.HexMandala.Forms
             var cc = Color.FromArgb(red, green, blue);
 
             Bitmap bmp = new Bitmap(pb.Width, pb.Height);
-            Graphics g = Graphics.FromImage(bmp);
-            g.FillRectangle(new SolidBrush(cc), new Rectangle(0, 0, pb.Width, pb.Height));
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (SolidBrush brush = new SolidBrush(cc))
+                g.FillRectangle(brush, new Rectangle(0, 0, pb.Width, pb.Height));
             
+            pb.Image?.Dispose();
             pb.Image = bmp;
 
             // The colour text is hidden whenever it contains ';'. The swatch is still drawn.
@@ -1113,9 +1128,11 @@ namespace Dorvaren.HexMandala.Forms
             Guard(() =>
             {
                 WriteLine("colourListBindingSource_CurrentItemChanged");
+                // Raised before PositionChanged, so Current is read here to follow the new entry.
+                SetCurrent();
                 // Keeps the radio buttons in line with the entry. Setting Checked here fires
                 // CheckedChanged, which the guard swallows, so the icon is redrawn directly when
-                // no switch is needed.
+                // no switch is needed, and the boxes are enabled to match the buttons below.
                 if(Value.IsNamedColor)
                 {
                     if(radioButtonNamed.Checked)
@@ -1129,6 +1146,10 @@ namespace Dorvaren.HexMandala.Forms
                         UpdateIconAndName();
                     radioButtonRGB.Checked = true;
                 }
+                comboBoxName.Enabled = radioButtonNamed.Checked;
+                numericUpDownRed.Enabled = radioButtonRGB.Checked;
+                numericUpDownGreen.Enabled = radioButtonRGB.Checked;
+                numericUpDownBlue.Enabled = radioButtonRGB.Checked;
                 changed = true;
             });
         }

@@ -295,6 +295,7 @@ namespace Dorvaren.HexMandala.Forms
 				}
 				else
 				{
+					this.pictureBoxDrawing.Image?.Dispose();
 					this.pictureBoxDrawing.Image = hexMandala.Mandala;
 					this.pictureBoxDrawing.Refresh();
 					this.saveToolStripMenuItem.Enabled = true;

@@ -39,11 +39,10 @@ namespace Dorvaren.HexMandala.Forms.Controls {
             this.textBoxRed.Enabled = this.radioButtonRGB.Checked;
             this.textBoxGreen.Enabled = this.radioButtonRGB.Checked;
             this.textBoxBlue.Enabled = this.radioButtonRGB.Checked;
-            // Cleared before UpdateIconAndName so that its combo selection change is still ignored
-            // by the handler, which tests the flag only while the flag is set; the swatch itself
-            // is drawn regardless.
-            this.rqPending = false;
+            // Cleared after UpdateIconAndName so that its combo selection change is ignored by the
+            // handler and the given colour is kept; the swatch itself is drawn regardless.
             this.UpdateIconAndName();
+            this.rqPending = false;
         }
 
         // IsNamed property.
@@ -96,11 +95,11 @@ namespace Dorvaren.HexMandala.Forms.Controls {
             if (this.rqPending) return; // Back-stage processing
             this.rqPending = true;
             try {
-                // Descends through nested containers to the innermost active control; the wheel
-                // acts only when that control is one of the three R-G-B boxes, matched by
+                // Descends through nested containers to the innermost active control, if any; the
+                // wheel acts only when that control is one of the three R-G-B boxes, matched by
                 // AccessibleName.
                 Control cnt = ColourControl.FindFocusedControl(this);
-                switch (cnt.AccessibleName) {
+                switch (cnt?.AccessibleName) {
                     case "Red": this.MouseWheelHandlerRGB(this.textBoxRed, e); break;
                     case "Green": this.MouseWheelHandlerRGB(this.textBoxGreen, e); break;
                     case "Blue": this.MouseWheelHandlerRGB(this.textBoxBlue, e); break;
@@ -322,8 +321,9 @@ namespace Dorvaren.HexMandala.Forms.Controls {
         private void UpdateIconAndName() {
             Bitmap ibm = new Bitmap(this.pictureBoxIcon.Width, this.pictureBoxIcon.Height);
             using (Graphics gr = Graphics.FromImage(ibm)) {
-                SolidBrush br = new SolidBrush(this.Value);
-                gr.FillRectangle(br, new Rectangle(0, 0, this.pictureBoxIcon.Width, this.pictureBoxIcon.Height));
+                using (SolidBrush br = new SolidBrush(this.Value))
+                    gr.FillRectangle(br, new Rectangle(0, 0, this.pictureBoxIcon.Width, this.pictureBoxIcon.Height));
+                this.pictureBoxIcon.Image?.Dispose();
                 this.pictureBoxIcon.Image = ibm;
                 // In Named mode the value came from the list, so no inexact-match marker is shown.
                 if (this.radioButtonNamed.Checked) {
@@ -340,10 +340,13 @@ namespace Dorvaren.HexMandala.Forms.Controls {
                         this.pictureBoxNamed.Height = this.pictureBoxIcon.Height / 2;
                         this.pictureBoxNamed.Visible = true;
                         Bitmap ibm2 = new Bitmap(this.pictureBoxNamed.Width, this.pictureBoxNamed.Height);
-                        Graphics gr2 = Graphics.FromImage(ibm2);
-                        Rectangle rc = new Rectangle(0, 0, this.pictureBoxNamed.Width, this.pictureBoxNamed.Height);
-                        gr2.FillRectangle(new SolidBrush(Colour.color_list[(String)this.comboBoxName.SelectedItem]), rc);
-                        gr2.DrawRectangle(new Pen(Color.DarkGray), rc);
+                        using (Graphics gr2 = Graphics.FromImage(ibm2))
+                        using (SolidBrush br2 = new SolidBrush(Colour.color_list[(String)this.comboBoxName.SelectedItem])) {
+                            Rectangle rc = new Rectangle(0, 0, this.pictureBoxNamed.Width, this.pictureBoxNamed.Height);
+                            gr2.FillRectangle(br2, rc);
+                            gr2.DrawRectangle(Pens.DarkGray, rc);
+                        }
+                        this.pictureBoxNamed.Image?.Dispose();
                         this.pictureBoxNamed.Image = ibm2;
                     }
                 }
