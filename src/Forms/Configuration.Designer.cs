@@ -37,7 +37,7 @@ namespace Dorvaren.HexMandala.Forms {
 			this.checkBoxImgFixed = new System.Windows.Forms.CheckBox();
 			this.labelHeight = new System.Windows.Forms.Label();
 			this.numericUpDownImgHeight = new System.Windows.Forms.NumericUpDown();
-			this.label3 = new System.Windows.Forms.Label();
+			this.labelWidth = new System.Windows.Forms.Label();
 			this.numericUpDownImgWidth = new System.Windows.Forms.NumericUpDown();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownA)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownB)).BeginInit();
@@ -202,14 +202,14 @@ namespace Dorvaren.HexMandala.Forms {
             0,
             0});
 			// 
-			// label3
+			// labelWidth
 			// 
-			this.label3.AutoSize = true;
-			this.label3.Location = new System.Drawing.Point(264, 50);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(46, 20);
-			this.label3.TabIndex = 13;
-			this.label3.Text = "width";
+			this.labelWidth.AutoSize = true;
+			this.labelWidth.Location = new System.Drawing.Point(264, 50);
+			this.labelWidth.Name = "labelWidth";
+			this.labelWidth.Size = new System.Drawing.Size(46, 20);
+			this.labelWidth.TabIndex = 13;
+			this.labelWidth.Text = "width";
 			// 
 			// numericUpDownImgWidth
 			// 
@@ -240,7 +240,7 @@ namespace Dorvaren.HexMandala.Forms {
 			this.ClientSize = new System.Drawing.Size(709, 141);
 			this.Controls.Add(this.labelHeight);
 			this.Controls.Add(this.numericUpDownImgHeight);
-			this.Controls.Add(this.label3);
+			this.Controls.Add(this.labelWidth);
 			this.Controls.Add(this.numericUpDownImgWidth);
 			this.Controls.Add(this.checkBoxImgFixed);
 			this.Controls.Add(this.labelImage);
@@ -283,7 +283,7 @@ namespace Dorvaren.HexMandala.Forms {
         private System.Windows.Forms.CheckBox checkBoxImgFixed;
         private System.Windows.Forms.Label labelHeight;
         private System.Windows.Forms.NumericUpDown numericUpDownImgHeight;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelWidth;
         private System.Windows.Forms.NumericUpDown numericUpDownImgWidth;
     }
 }
