@@ -329,7 +329,7 @@ namespace Dorvaren.HexMandala.Forms
 		void toolStripTextBox_KeyUp(object sender, KeyEventArgs e)
 		{
 			// Calculate on hitting Enter
-			if (e.KeyValue == 13)
+			if (e.KeyCode == Keys.Enter)
 				this.Calculate(sender, e);
 		}
 

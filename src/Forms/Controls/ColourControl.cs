@@ -227,9 +227,9 @@ namespace Dorvaren.HexMandala.Forms.Controls {
         private void RGB_KeyUp(System.Object sender, KeyEventArgs e) {
             TextBox tb = sender as TextBox;
             if (tb != null) {
-                // Key value 13 is Enter; it runs the same check and commit as leaving the box, so
-                // a value can be applied without moving focus.
-                if (e.KeyValue == 13) {
+                // Enter runs the same check and commit as leaving the box, so a value can be
+                // applied without moving focus.
+                if (e.KeyCode == Keys.Enter) {
                     // Starts uncancelled so that only a failed check in RGB_Validating stops the
                     // commit.
                     CancelEventArgs cea = new CancelEventArgs(false);
