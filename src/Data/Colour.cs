@@ -50,9 +50,9 @@ namespace Dorvaren.HexMandala.Data
             foreach (var col in Colour.color_list.Values)
             {
                 int matches = 0;
-                if ((int)col.R == (int)c.R) matches++;
-                if ((int)col.G == (int)c.G) matches++;
-                if ((int)col.B == (int)c.B) matches++;
+                if (col.R == c.R) matches++;
+                if (col.G == c.G) matches++;
+                if (col.B == c.B) matches++;
                 if (matches == 3)
                 {
                     match = true;

@@ -220,10 +220,10 @@ namespace Dorvaren.HexMandala.Data
 
           int x = 0;
           int c = Seed[i];
-          if (97 <= c && c <= 122)
-            x = Value(c - 97 + 1);
-          else if (65 <= c && c <= 90)
-            x = Value(c - 65 + 1);
+          if ('a' <= c && c <= 'z')
+            x = Value(c - 'a' + 1);
+          else if ('A' <= c && c <= 'Z')
+            x = Value(c - 'A' + 1);
           else
           {
             Error = $"Invalid character '{c}'";
@@ -417,8 +417,7 @@ namespace Dorvaren.HexMandala.Data
       {
 
         string caption = (ix + 1).ToString();
-        SizeF box = new SizeF();
-        box = mandalaGraphics.MeasureString(caption, font);
+        SizeF box = mandalaGraphics.MeasureString(caption, font);
         Color clr = brush[ix].Color;
         // Each label channel is inverted for contrast, except near mid-grey where inversion would
         // match the fill, so white is used instead.
