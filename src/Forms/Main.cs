@@ -270,21 +270,21 @@ namespace Dorvaren.HexMandala.Forms
 					return;
 				}
 
-				int width;
-				int heigth;
+				int pictureWidth;
+				int pictureHeight;
 				// This condition must stay the exact negation of the one below, so the size used
 				// and the destination of the result agree.
 				if ((!this.fixedImage) || (sender != this) || (e != null))
 				{
-					width = this.pictureBoxDrawing.Width;
-					heigth = this.pictureBoxDrawing.Height;
+					pictureWidth = this.pictureBoxDrawing.Width;
+					pictureHeight = this.pictureBoxDrawing.Height;
 				}
 				else
 				{
-					width = this.width;
-					heigth = this.height;
+					pictureWidth = this.width;
+					pictureHeight = this.height;
 				}
-				if (!hexMandala.MakePicture(height, width, heigth))
+				if (!hexMandala.MakePicture(height, pictureWidth, pictureHeight))
 				{
 					MessageBox.Show(this, String.Format("Cannot create a picture from Name \"{0}\"{1}{2}", hexMandala.Seed, Environment.NewLine, hexMandala.Error), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
