@@ -105,13 +105,13 @@ namespace Dorvaren.HexMandala.Forms
             {
                 WriteLine("Load [{0}]", list.Name);
                 this.textBoxName.Text = list.Name;
-                var cc = 0;
+                var index = 0;
                 foreach (var colour in list)
                 {
-                    cc++;
+                    index++;
                     // Numbers the source entries from 1 before they are added, so that the wrapped
                     // entries start with matching indices.
-                    colour.Index = cc;
+                    colour.Index = index;
                     this.colourListBindingSource.Add(new Colour(colour));
                 }
                 WriteLine("Loaded [{0}]", list.Name);
@@ -185,7 +185,7 @@ namespace Dorvaren.HexMandala.Forms
         {
             Guard(() =>
             {
-                WriteLine("comboBoxName_SelectedValueChanged");
+                WriteLine("pictureBoxIcon_Click");
                 this.colorDialogIcon.Color = Value;
                 if (colorDialogIcon.ShowDialog() == DialogResult.OK)
                 {
@@ -280,15 +280,15 @@ namespace Dorvaren.HexMandala.Forms
 
         private void RGB_Validated(object sender, EventArgs e)
         {
-            var ndupd = sender as NumericUpDown;
-            if(ndupd == null)
+            var numericUpDown = sender as NumericUpDown;
+            if(numericUpDown == null)
                 return;
 
             // Value, not the box text, which still shows the old number while ValueChanged runs.
             // The spin boxes allow 0 to 255, which is the range Color.FromArgb accepts.
-            var value = (int)ndupd.Value;
+            var value = (int)numericUpDown.Value;
 
-            switch (ndupd.AccessibleName)
+            switch (numericUpDown.AccessibleName)
             {
                 case "Red":
                     // Writes only when the channel differs. This keeps the alpha and the other two
@@ -363,7 +363,7 @@ namespace Dorvaren.HexMandala.Forms
         {
             // The cursor is restored in finally, so the early returns and exceptions also put it
             // back.
-            Cursor s = Cursor.Current;
+            Cursor cursor = Cursor.Current;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -389,7 +389,7 @@ namespace Dorvaren.HexMandala.Forms
             }
             finally
             {
-                Cursor.Current = s;
+                Cursor.Current = cursor;
             }
         }
 
@@ -1055,11 +1055,11 @@ namespace Dorvaren.HexMandala.Forms
             text = label.Parent.Controls["labelBlueList"].Text;
             int.TryParse(string.IsNullOrWhiteSpace(text)? "0" : text, out blue);
 
-            var cc = Color.FromArgb(red, green, blue);
+            var colour = Color.FromArgb(red, green, blue);
 
             Bitmap bmp = new Bitmap(pb.Width, pb.Height);
             using (Graphics g = Graphics.FromImage(bmp))
-            using (SolidBrush brush = new SolidBrush(cc))
+            using (SolidBrush brush = new SolidBrush(colour))
                 g.FillRectangle(brush, new Rectangle(0, 0, pb.Width, pb.Height));
             
             pb.Image?.Dispose();
